@@ -1,0 +1,44 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the candy a patient wants, taken from randomNos at index min.
+/// </summary>
+public class Thaught1 : MonoBehaviour
+{
+    public GameObject[] candies;
+    [HideInInspector]
+    public int candynumber;
+    int b;
+    public int min;
+    // Use this for initialization
+    void Start()
+    {
+    }
+    void OnEnable()
+    {
+        for (int i = 0; i < candies.Length; i++)
+        {
+            candies[i].SetActive(false);
+        }
+        // b is never reset, so only the first two enables schedule a new request.
+        if (b != 2)
+        {
+            Invoke("GenerateNext", 1f);
+            b++;
+        }
+    }
+    // Update is called once per frame
+    void Update()
+    {
+    }
+
+    void GenerateNext()
+    {
+        // min must stay below randomNos.Length.
+        candynumber = AppController.randomNos[min];
+        candies[candynumber].SetActive(true);
+        // Disabled so the next enable from a feed triggers OnEnable again.
+        gameObject.GetComponent<Thaught1>().enabled = false;
+    }
+
+}
