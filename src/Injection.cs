@@ -27,13 +27,13 @@ public class Injection : MonoBehaviour
                 transform.position = new Vector3(transform.position.x, x, transform.position.z);
                 blood[a].SetActive(true);
                 a++;
-            }
-            // Still true on every later tap, so each extra tap scores again.
-            if (a == 3)
-            {
-                AppController.score += (int)AppController.timer / 10 + 3;
-                AppController.timer += 150 / 39.0f;
-                blue.SetActive(true);//Blue Happy
+                // Only the tap that shows the third level scores.
+                if (a == 3)
+                {
+                    AppController.score += (int)AppController.timer / 10 + 3;
+                    AppController.timer += 150 / 39.0f;
+                    blue.SetActive(true);//Blue Happy
+                }
             }
         }
     }
