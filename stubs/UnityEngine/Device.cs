@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine, not Unity itself: camera, screen, drawing, sound, animation,
 // saved prefs, the application and the Android device, as far as the game calls them. Nothing
-// is rendered or played: what the game asks for is recorded in Host.
+// is rendered or played: what the game asks for is kept as plain state or recorded in Host.
 using System.Collections.Generic;
 
 namespace UnityEngine
