@@ -150,11 +150,7 @@ namespace UnityEngine
 			MonoBehaviour b = c as MonoBehaviour;
 			if (b != null && activeInHierarchy)
 			{
-				b.Wake();
-				if (b.enabled)
-				{
-					b.Message("OnEnable");
-				}
+				b.Switch(true);
 			}
 			return c;
 		}
@@ -184,14 +180,9 @@ namespace UnityEngine
 		{
 			foreach (Component c in components.ToArray())
 			{
-				MonoBehaviour b = c as MonoBehaviour;
-				if (b != null && on)
+				if (c is MonoBehaviour)
 				{
-					b.Wake();
-				}
-				if (b != null && b.enabled)
-				{
-					b.Message(on ? "OnEnable" : "OnDisable");
+					((MonoBehaviour)c).Switch(on);
 				}
 			}
 			foreach (Transform child in transform.children.ToArray())
@@ -347,12 +338,17 @@ namespace UnityEngine
 			get { return enabled && gameObject.activeInHierarchy; }
 		}
 
-		internal void Wake()
+		// Awake once and OnEnable when its object comes on, OnDisable when it goes off.
+		internal void Switch(bool on)
 		{
-			if (!awoken)
+			if (on && !awoken)
 			{
 				awoken = true;
 				Message("Awake");
+			}
+			if (enabled)
+			{
+				Message(on ? "OnEnable" : "OnDisable");
 			}
 		}
 
