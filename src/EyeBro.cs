@@ -37,6 +37,7 @@ public class EyeBro : MonoBehaviour
             {
                 offset = new Vector2(transform.position.x - Utility.getPositionVector2().x, transform.position.y - Utility.getPositionVector2().y);
                 detected = true;
+                objectDetected = true;
 
             }
             if (detected)
@@ -61,8 +62,7 @@ public class EyeBro : MonoBehaviour
 
                         }
 
-                        // detected clears only here, so the item keeps following touches until all
-                        // six spots are done.
+                        // The sixth spot also lets the item go.
                         if (AppController.armbandage == 6)
                         {
                             detected = false;
@@ -73,6 +73,13 @@ public class EyeBro : MonoBehaviour
                             blue.SetActive(true);//Blue Happy
                         }
                     }
+                }
+
+                // Released: the bandage stops following the touch.
+                if (Utility.getTouched_Phase2D(0) == TouchPhase.Ended)
+                {
+                    detected = false;
+                    objectDetected = false;
                 }
             }
         }

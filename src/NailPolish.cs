@@ -39,6 +39,7 @@ public class NailPolish : MonoBehaviour
             {
                 offset = new Vector2(transform.position.x - Utility.getPositionVector2().x, transform.position.y - Utility.getPositionVector2().y);
                detected = true;
+               objectDetected = true;
 
             }
             if (detected)
@@ -74,6 +75,12 @@ public class NailPolish : MonoBehaviour
                         }
                     }
                 
+                // Released: the polish stops following the touch.
+                if (Utility.getTouched_Phase2D(0) == TouchPhase.Ended)
+                {
+                    detected = false;
+                    objectDetected = false;
+                }
             }
         }
     }

@@ -23,8 +23,8 @@ public class multiRez : MonoBehaviour
 			// Back key ignored while a Chartboost ad shows.
 			if (!AppController.chartBoostShow) 
 			{
-			// GetKey fires every held frame, not just once.
-			if (Input.GetKey (KeyCode.Escape))
+			// GetKeyDown fires once per press, not on every held frame.
+			if (Input.GetKeyDown (KeyCode.Escape))
             {
 				if (scene == 0) 
 				{

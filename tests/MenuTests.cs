@@ -103,7 +103,8 @@ public class MenuTests : Scene
 		Add<multiRez>(Obj("Hall"), m => m.scene = 2);
 		AppController.allintray = 3;
 		AppController.taskopen = AppController.fist = true;
-		Escape();
+		// Held over two frames, the key loads the scene once.
+		Escape(2);
 		Assert.Equal(0, AppController.allintray);
 		Assert.False(AppController.taskopen || AppController.fist);
 		Assert.Equal(new[] { 2 }, Host.levels);
@@ -126,9 +127,14 @@ public class MenuTests : Scene
 		Assert.True(Host.quit);
 	}
 
-	static void Escape()
+	// The key pressed, held for frames, then released.
+	static void Escape(int frames = 1)
 	{
-		Host.HoldKey(KeyCode.Escape);
+		for (int i = 0; i < frames; i++)
+		{
+			Host.HoldKey(KeyCode.Escape);
+			Host.Frame();
+		}
 		Host.Frame();
 	}
 }

@@ -114,6 +114,10 @@ public class TaskTests : Scene
 		// A spot already shown is not counted twice.
 		Sweep(bandage, new[] { spots[0], spots[1], spots[0] });
 		Assert.Equal(2, AppController.armbandage);
+		// Released, the bandage no longer follows a touch elsewhere.
+		Touch(TouchPhase.Ended, -7, 2);
+		Touch(TouchPhase.Began, -4, 2);
+		Assert.Equal(2, AppController.armbandage);
 		Sweep(bandage, spots);
 		Assert.True(spots.All(s => s.renderer.enabled));
 		Scored(14, 150 / 26f, blue);
@@ -125,6 +129,11 @@ public class TaskTests : Scene
 		GameObject[] nails = Spots(10, 2, false);
 		GameObject brush = Item("Brush", 0, -3);
 		Add<NailPolish>(brush, n => { n.myBucket = nails; n.blue = blue; n.layer = 1 << 8; });
+		// Released, the brush no longer follows a touch elsewhere.
+		Tap(brush);
+		Touch(TouchPhase.Ended, -7, 2);
+		Touch(TouchPhase.Began, -4, 2);
+		Assert.Equal(1, AppController.nailpol);
 		Sweep(brush, nails);
 		Assert.True(nails.All(s => s.renderer.enabled));
 		Scored(18, 150 / 19.5f, blue);

@@ -30,6 +30,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> doomed = new List<GameObject>();
 		internal static readonly List<Touch> touches = new List<Touch>();
 		internal static readonly List<KeyCode> keys = new List<KeyCode>();
+		internal static readonly List<KeyCode> keysBefore = new List<KeyCode>();
 		internal static double now;
 
 		/// <summary>
@@ -41,6 +42,7 @@ namespace UnityEngine
 			doomed.Clear();
 			touches.Clear();
 			keys.Clear();
+			keysBefore.Clear();
 		}
 
 		/// <summary>
@@ -118,6 +120,8 @@ namespace UnityEngine
 				}
 				doomed.Clear();
 				touches.Clear();
+				keysBefore.Clear();
+				keysBefore.AddRange(keys);
 				keys.Clear();
 				now += Time.deltaTime;
 			}

@@ -36,5 +36,10 @@ namespace UnityEngine
 		{
 			return Host.keys.Contains(key);
 		}
+
+		public static bool GetKeyDown(KeyCode key)
+		{
+			return Host.keys.Contains(key) && !Host.keysBefore.Contains(key);
+		}
 	}
 }
