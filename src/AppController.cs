@@ -31,19 +31,19 @@ public class AppController : MonoBehaviour {
 	public static int armbandage;
 	public static int eyebro;
 	public static int nailpol;
-	public static int xry;
+	public static int xray;
 	public static int tab;
 	public static bool eatfirst;
 	public static int candy;
 	public static int bandage;
 	public static int mouth;
 	public static int burgernumber;
-	public static int baloons;
-	public static int totalbaloons;
-	public static bool fist;
-	public static bool sec;
-	public static bool thrd;
-	public static int trii;
+	public static int balloons;
+	public static int totalballoons;
+	public static bool first;
+	public static bool second;
+	public static bool third;
+	public static int tree;
 	
 	// One number for each of the 3 burger plates.
 	public static int[] randomNo = new int[3];

@@ -41,22 +41,22 @@ public class Balloon : MonoBehaviour {
 	void ghaib()
 	{ 
 	
-	AppController.baloons++;
-	AppController.totalbaloons++;
+	AppController.balloons++;
+	AppController.totalballoons++;
 	anim.SetTrigger("Vapis");
 	// Every third pop clears the spawn flags so each BalloonsShow can spawn again.
-	if(AppController.baloons == 3)
+	if(AppController.balloons == 3)
 	{
-		AppController.baloons = 0;
-		 AppController.fist = false;
-		 AppController.sec = false;
-		 AppController.thrd = false;
+		AppController.balloons = 0;
+		 AppController.first = false;
+		 AppController.second = false;
+		 AppController.third = false;
 	}
 	
 	// E.g. timer 57.8 gives 57/10 + 8 = 13 points.
-	if(AppController.totalbaloons == 9)
+	if(AppController.totalballoons == 9)
 	{
-		AppController.totalbaloons = 0;
+		AppController.totalballoons = 0;
 		AppController.score+= (int)AppController.timer/10+8;
 		AppController.timer += 11.538462f;
 		blue.SetActive(true);

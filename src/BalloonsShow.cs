@@ -20,12 +20,12 @@ public class BalloonsShow : MonoBehaviour {
 		// per cleared flag.
 		if(a == 0)
 		{
-		if(!AppController.fist)
+		if(!AppController.first)
 			{
 		if(x <= 2)
 			{
 				x++;
-		AppController.fist = true;
+		AppController.first = true;
 			balloons[Random.Range(0,balloons.Length)].SetActive(true);
 			}
 		}	
@@ -33,12 +33,12 @@ public class BalloonsShow : MonoBehaviour {
 		
 	if(a == 1)
 		{
-		if(!AppController.sec)
+		if(!AppController.second)
 			{
 		if(y <= 2)
 			{
 				y++;
-		AppController.sec = true;
+		AppController.second = true;
 			balloons[Random.Range(0,balloons.Length)].SetActive(true);
 			}
 		}	
@@ -46,12 +46,12 @@ public class BalloonsShow : MonoBehaviour {
 		
 	if(a == 2)
 		{
-		if(!AppController.thrd)
+		if(!AppController.third)
 			{
 		if(z <= 2)
 			{
 				z++;
-		AppController.thrd = true;
+		AppController.third = true;
 			balloons[Random.Range(0,balloons.Length)].SetActive(true);
 			}
 		}	

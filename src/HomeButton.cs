@@ -32,7 +32,7 @@ public GameObject[] colliders;
 		AppController.armbandage = 0;
 		AppController.eyebro = 0;
 		AppController.nailpol = 0;
-		AppController.xry = 0;
+		AppController.xray = 0;
 		AppController.tab = 0;
 		
 		AppController.eatfirst = false;
@@ -44,14 +44,14 @@ public GameObject[] colliders;
 		
 		AppController.burgernumber = 0;
 		
-		AppController.baloons = 0;
-		AppController.totalbaloons = 0;
-		AppController.fist = false;
-		AppController.sec = false;
-		AppController.thrd = false;
+		AppController.balloons = 0;
+		AppController.totalballoons = 0;
+		AppController.first = false;
+		AppController.second = false;
+		AppController.third = false;
 		
 		
-		AppController.trii = 0;
+		AppController.tree = 0;
 		
 		
 		AppController.taskopen = false;

@@ -61,16 +61,16 @@ public class Tree : MonoBehaviour
                     {
                         insideBucket = true;
                         detected = false;
-                        AppController.trii++;
+                        AppController.tree++;
                         objectDetected = false;
                         // Snap onto the slot, then hide the slot so nothing else lands on it.
                         transform.position = myBucket.transform.position;
                         myBucket.SetActive(false);
                         
                         // Example: timer 30 gives 30/10 + 24 = 27 points and 150/5.2 ≈ 28.8 time.
-                        if (AppController.trii == 9)
+                        if (AppController.tree == 9)
                         {
-                            AppController.trii = 0;
+                            AppController.tree = 0;
                             AppController.score += (int)AppController.timer / 10 + 24;
                             AppController.timer += 150 / 5.2f;
                             blue.SetActive(true);//Blue Happy

@@ -21,8 +21,8 @@ public class Xray : MonoBehaviour
         if (Utility.isClicked_2D(collider2D))
         {
             mypart.SetActive(true);
-            AppController.xry++;
-            if (AppController.xry == 3)
+            AppController.xray++;
+            if (AppController.xray == 3)
             {
                 AppController.score += (int)AppController.timer / 10 + 4;
                 AppController.timer += 150 / 39.0f;

@@ -106,18 +106,18 @@ public class HallTests : Scene
 		GameObject task = Obj("Task", 5, 5), cross = Obj("Cross");
 		Add<CrossButton>(cross, c => c.parent = task);
 		AppController.allintray = 4;
-		AppController.thrd = AppController.taskopen = AppController.taskking = true;
+		AppController.third = AppController.taskopen = AppController.taskking = true;
 		cross.SendMessage("FromHere");
 		Host.Frame();
 		Assert.Null(GameObject.Find("Task"));
 		Assert.Equal(0, AppController.allintray);
-		Assert.False(AppController.thrd || AppController.taskopen);
+		Assert.False(AppController.third || AppController.taskopen);
 		Assert.True(AppController.taskking);
 		cross.SendMessage("SoundStart");
 		Assert.True(Playing(cross));
-		AppController.trii = 2;
+		AppController.tree = 2;
 		Tap(cross);
-		Assert.Equal(0, AppController.trii);
+		Assert.Equal(0, AppController.tree);
 		Assert.False(AppController.taskking);
 
 		Add<DoctorChecking>(Obj("Doctor", -5, 5), d => d.scene = 3);

@@ -102,11 +102,11 @@ public class MenuTests : Scene
 
 		Add<multiRez>(Obj("Hall"), m => m.scene = 2);
 		AppController.allintray = 3;
-		AppController.taskopen = AppController.fist = true;
+		AppController.taskopen = AppController.first = true;
 		// Held over two frames, the key loads the scene once.
 		Escape(2);
 		Assert.Equal(0, AppController.allintray);
-		Assert.False(AppController.taskopen || AppController.fist);
+		Assert.False(AppController.taskopen || AppController.first);
 		Assert.Equal(new[] { 2 }, Host.levels);
 	}
 
