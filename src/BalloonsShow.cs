@@ -6,7 +6,7 @@ public class BalloonsShow : MonoBehaviour {
 	
 	public int a;
 	
-	int x,y,z;
+	int firstSpawns,secondSpawns,thirdSpawns;
 	
 	// Use this for initialization
 	void Start () {
@@ -22,9 +22,9 @@ public class BalloonsShow : MonoBehaviour {
 		{
 		if(!AppController.first)
 			{
-		if(x <= 2)
+		if(firstSpawns <= 2)
 			{
-				x++;
+				firstSpawns++;
 		AppController.first = true;
 			balloons[Random.Range(0,balloons.Length)].SetActive(true);
 			}
@@ -35,9 +35,9 @@ public class BalloonsShow : MonoBehaviour {
 		{
 		if(!AppController.second)
 			{
-		if(y <= 2)
+		if(secondSpawns <= 2)
 			{
-				y++;
+				secondSpawns++;
 		AppController.second = true;
 			balloons[Random.Range(0,balloons.Length)].SetActive(true);
 			}
@@ -48,9 +48,9 @@ public class BalloonsShow : MonoBehaviour {
 		{
 		if(!AppController.third)
 			{
-		if(z <= 2)
+		if(thirdSpawns <= 2)
 			{
-				z++;
+				thirdSpawns++;
 		AppController.third = true;
 			balloons[Random.Range(0,balloons.Length)].SetActive(true);
 			}

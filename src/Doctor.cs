@@ -5,7 +5,7 @@ public class Doctor : MonoBehaviour {
 float timer;
 	public GUIStyle testFont;
 
-	string secondss;
+	string seconds;
 	
 	public static string totalTime;
 	

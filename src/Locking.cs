@@ -5,7 +5,7 @@ public class Locking : MonoBehaviour {
 	public int requiredScore;
 	public GameObject blueempty;
 	public GameObject[] colls;
-	bool loc;
+	bool locked;
 	public int fontSize;
 	public Vector2 ScorePos;
 	public Vector2 unlockpos;
@@ -32,12 +32,12 @@ public class Locking : MonoBehaviour {
 	if(AppController.totalscore < requiredScore)
 	{
 	gameObject.transform.GetChild(0).gameObject.SetActive(true);
-	loc = true;
+	locked = true;
 	}
 	else
 	{
 		gameObject.transform.GetChild(0).gameObject.SetActive(false);
-		loc = false;
+		locked = false;
 	}
 	
 	
@@ -63,7 +63,7 @@ public class Locking : MonoBehaviour {
 		// something re-enables them.
 		gameObject.collider2D.enabled = false;
 		
-		if(loc)
+		if(locked)
 		{
 			// Remaining points, e.g. requiredScore 500 with totalscore 320 shows 180.
 			_bubbleTxt = "         You need to score \n\n                    "+(requiredScore-AppController.totalscore)+"\n\nmore points to unlock this task ...";
@@ -80,7 +80,7 @@ public class Locking : MonoBehaviour {
    {
 	   if(showit)
 	   {
-	   if(loc)
+	   if(locked)
 	   {
 	  GUI.Label(new Rect(AppController.getMWidth(ScorePos.x),AppController.getMHeight(ScorePos.y),0,0),_bubbleTxt,bubbleStyle);
 	   }

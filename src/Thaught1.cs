@@ -8,7 +8,7 @@ public class Thaught1 : MonoBehaviour
     public GameObject[] candies;
     [HideInInspector]
     public int candynumber;
-    int b;
+    int requests;
     public int min;
     // Use this for initialization
     void Start()
@@ -20,11 +20,11 @@ public class Thaught1 : MonoBehaviour
         {
             candies[i].SetActive(false);
         }
-        // b is never reset, so only the first two enables schedule a new request.
-        if (b != 2)
+        // requests is never reset, so only the first two enables schedule a new request.
+        if (requests != 2)
         {
             Invoke("GenerateNext", 1f);
-            b++;
+            requests++;
         }
     }
     // Update is called once per frame

@@ -5,7 +5,7 @@ public class Timer : MonoBehaviour {
 	public float timer;
 	public GUIStyle testFont;
 
-	string secondss;
+	string seconds;
 
 	
 	public static string totalTime;
@@ -44,10 +44,10 @@ public class Timer : MonoBehaviour {
 		
 		// Truncates toward zero, e.g. 7.9 shows "07" and -0.02 shows "00".
 		int secInt = (int)timer;
-		secondss = secInt.ToString ();
-		if (secondss.Length == 1)
+		seconds = secInt.ToString ();
+		if (seconds.Length == 1)
 		{
-			secondss = "0" + secondss;
+			seconds = "0" + seconds;
 		}
 	
 	
@@ -57,7 +57,7 @@ public class Timer : MonoBehaviour {
 	{
 		testFont.fontSize =(int) AppController.getMWidth(65);
 		
-		totalTime = secondss;
+		totalTime = seconds;
 
 		
    GUI.Label (new Rect (AppController.getMWidth(timerPosition.x),AppController.getMHeight(timerPosition.y), 0, 0), totalTime, testFont);

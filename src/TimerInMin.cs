@@ -5,10 +5,10 @@ public class TimerInMin : MonoBehaviour {
 	public float timer;
 	public GUIStyle testFont;
 
-	string secondss;
+	string seconds;
 	int prevTimer;
-	string minutess;
-	string milliSecondss;
+	string minutes;
+	string milliSeconds;
 	
 	public static string totalTime;
 	
@@ -53,17 +53,17 @@ public class TimerInMin : MonoBehaviour {
 		int min = (int)(timer / 60);
 		
 			int secInt = (int)(timer % 60);
-		secondss = secInt.ToString ();
-		if (secondss.Length == 1)
+		seconds = secInt.ToString ();
+		if (seconds.Length == 1)
 		{
-			secondss = "0" + secondss;
+			seconds = "0" + seconds;
 		}
 		
-		minutess = min.ToString();
+		minutes = min.ToString();
 		
-		if(minutess.Length == 1)
+		if(minutes.Length == 1)
 		{
-			minutess = "0" + minutess;
+			minutes = "0" + minutes;
 		}
 	}
 	
@@ -71,7 +71,7 @@ public class TimerInMin : MonoBehaviour {
 	{
 		testFont.fontSize =(int) AppController.getMWidth(20);
 		
-		totalTime =  "" + minutess +":"+secondss;
+		totalTime =  "" + minutes +":"+seconds;
 
 		
    GUI.Label (new Rect (AppController.getMWidth(timerPosition.x),AppController.getMHeight(timerPosition.y), 0, 0), totalTime, testFont);

@@ -5,7 +5,7 @@ public class WinningAnimation : MonoBehaviour {
 
 	Animator anim;
 	int a;
-	bool challo = true;
+	bool playNext = true;
 	void Awake()
 	{
 	anim = gameObject.GetComponent<Animator>();	
@@ -24,7 +24,7 @@ public class WinningAnimation : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	if(challo)
+	if(playNext)
 	{
 		// Integer overload, so 1 to 3; one trigger fires, then waits for Again.
 		a= Random.Range(1,4);
@@ -41,12 +41,12 @@ public class WinningAnimation : MonoBehaviour {
 		{
 		anim.SetTrigger("Play3");
 		}
-		challo = false;
+		playNext = false;
 		}
 	}
 	
 	void Again()
 	{
-	challo = true;	
+	playNext = true;	
 	}
 }
