@@ -83,7 +83,7 @@ public class FruitsToMouth : MonoBehaviour
                             AppController.mouth++;
                         }
                         // Example: timer 60 gives 60/10 + 30 = 36 points and 150/6.5 ≈ 23.1 time.
-                        if ((AppController.mouth == 6))
+                        if (AppController.mouth == 6)
                         {
                             AppController.mouth = 0;
                             AppController.score += (int)AppController.timer / 10 + 30;

@@ -7,8 +7,7 @@ public class Injection : MonoBehaviour
 {
     public GameObject[] blood;
     public GameObject blue;
-    int a;
-    float x;
+    int level;
     // Use this for initialization
     void Start()
     {
@@ -19,16 +18,14 @@ public class Injection : MonoBehaviour
     {
         if (Utility.isClicked_2D(collider2D))
         {
-            // Guards blood[a] so the array is never indexed past 3.
-            if (a != 3)
+            // Guards blood[level] so the array is never indexed past 3.
+            if (level != 3)
             {
-                x = transform.position.y;
-                x -= 0.3f;
-                transform.position = new Vector3(transform.position.x, x, transform.position.z);
-                blood[a].SetActive(true);
-                a++;
+                transform.position = new Vector3(transform.position.x, transform.position.y - 0.3f, transform.position.z);
+                blood[level].SetActive(true);
+                level++;
                 // Only the tap that shows the third level scores.
-                if (a == 3)
+                if (level == 3)
                 {
                     AppController.score += (int)AppController.timer / 10 + 3;
                     AppController.timer += 150 / 39.0f;

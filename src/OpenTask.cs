@@ -3,7 +3,6 @@ using UnityEngine;
 public class OpenTask : MonoBehaviour {
 
 	public GameObject task;
-	GameObject objectinstantiate;
 	
 	
 	public int score;
@@ -62,7 +61,7 @@ public class OpenTask : MonoBehaviour {
 			
 		// taskopen keeps TaskCheck's colliders off; the task is spawned at the world origin.
 		AppController.taskopen = true;
-		objectinstantiate = (GameObject)Instantiate(task,new Vector3(0,0,0),transform.rotation);
+		Instantiate(task,new Vector3(0,0,0),transform.rotation);
 			showit = false;
 		
 		}
